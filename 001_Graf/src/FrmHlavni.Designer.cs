@@ -571,6 +571,7 @@ namespace Graf
                 Komponenta.UpravVrchol(v1);
                 Komponenta.Graf.VlozVrchol(v1);
                 lbSeznamVrcholu.Items.Add(v1);
+                lblPocVrch.Text = Komponenta.Graf.PocetVrcholu.ToString();
             }
             catch (Exception ex)
             {
@@ -606,6 +607,7 @@ namespace Graf
                         Komponenta.UpravHranu(h);
                         Komponenta.Graf.VlozHranu(h,h.Klic);
                         lbSeznamHran.Items.Add(h);
+                        lblPocHran.Text = Komponenta.Graf.PocetHran.ToString();
                     }
                     catch (Exception ex)
                     {
@@ -651,6 +653,7 @@ namespace Graf
             }
             v = Komponenta.Graf.OdstranVrchol(v.Klic);
             lbSeznamVrcholu.Items.RemoveAt(lbSeznamVrcholu.SelectedIndex);
+            lblPocVrch.Text = Komponenta.Graf.PocetVrcholu.ToString();
         }
         /// <summary>
         /// Událost btnOdstranitHranu po kliku
@@ -666,6 +669,7 @@ namespace Graf
                 return;
             h = Komponenta.Graf.OdstranHranu(h.Klic);
             lbSeznamHran.Items.RemoveAt(lbSeznamHran.SelectedIndex);
+            lblPocHran.Text = Komponenta.Graf.PocetHran.ToString();
         }
         #endregion
         #region ukladani a nacitani grafu
@@ -733,10 +737,10 @@ namespace Graf
         private void Komponenta_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Capital)
-                if (Komponenta.RezimPrace == TypRezmimuPrace.VlozVrcholy)
-                    Komponenta.RezimPrace = TypRezmimuPrace.VlozHranu;
+                if (Komponenta.RezimPrace == TypRezmimuPrace.PraceSVrcholy)
+                    Komponenta.RezimPrace = TypRezmimuPrace.PraceSHranami;
                 else
-                    Komponenta.RezimPrace = TypRezmimuPrace.VlozVrcholy;
+                    Komponenta.RezimPrace = TypRezmimuPrace.PraceSVrcholy;
         }
         /// <summary>
         /// Událost změny prvků grafu
@@ -750,31 +754,31 @@ namespace Graf
             switch (e.TypZmeny)
             {
                 //upraveni barev vrcholu atd.
-                case TypZmenyStrukturyGrafu.VlozenVrchol:
+                case TypZmenyStrukturyGrafu.VlozeniVrcholu:
                     Komponenta.UpravVrchol((GVrchol)e.Objekt);
                     lbSeznamVrcholu.Items.Add(e.Objekt);
                     break;
                 //zmena vrcholu
-                case TypZmenyStrukturyGrafu.ZmenenVrchol:
+                case TypZmenyStrukturyGrafu.EditaceVrcholu:
                     lbSeznamVrcholu.Items.RemoveAt(lbSeznamVrcholu.Items.IndexOf(e.Objekt));
                     lbSeznamVrcholu.Items.Add(e.Objekt);
                     break;
                 //likvidace vrcholu
-                case TypZmenyStrukturyGrafu.OdstranenVrchol:
+                case TypZmenyStrukturyGrafu.OdstraneniVrcholu:
                     lbSeznamVrcholu.Items.RemoveAt(lbSeznamVrcholu.Items.IndexOf(e.Objekt));
                     break;
                 //vkladani hran
-                case TypZmenyStrukturyGrafu.VlozenaHrana:
+                case TypZmenyStrukturyGrafu.VlozeniHrany:
                     Komponenta.UpravHranu((GHrana)e.Objekt);
                     lbSeznamHran.Items.Add(e.Objekt);
                     break;
                 //zmena vlastnosti hran
-                case TypZmenyStrukturyGrafu.ZmenenaHrana:
+                case TypZmenyStrukturyGrafu.EditaceHrany:
                     lbSeznamHran.Items.RemoveAt(lbSeznamHran.Items.IndexOf(e.Objekt));
                     lbSeznamHran.Items.Add(e.Objekt);
                     break;
                 //likvidace hran
-                case TypZmenyStrukturyGrafu.OdstranenaHrana:
+                case TypZmenyStrukturyGrafu.OdstraneniHrany:
                     lbSeznamHran.Items.RemoveAt(lbSeznamHran.Items.IndexOf(e.Objekt));
                     break;
                 default:

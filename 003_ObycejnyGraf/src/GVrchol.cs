@@ -1,5 +1,4 @@
 using System;
-using MG;
 
 namespace ObycejnyGraf
 {

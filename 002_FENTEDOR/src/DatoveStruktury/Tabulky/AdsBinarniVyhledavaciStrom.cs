@@ -367,7 +367,7 @@ namespace FENTEDOR.DatoveStruktury.Tabulky
                 prvek = koren;
                 return staraData;
             }
-            if (!((prvek.LevySyn != null || prvek.PravySyn != null) && (prvek.LevySyn == null || prvek.PravySyn == null)))
+            if ((prvek.LevySyn != null || prvek.PravySyn != null) && (prvek.LevySyn == null || prvek.PravySyn == null))
             {
                 if (prvek.Otec != null)
                 {
