@@ -80,6 +80,17 @@ namespace Graf.Tests
         }
 
         [Fact]
+        public void CapsLockNaPlatnePrepinaRezimPrace()
+        {
+            Control platno = Klikac.Prvek<Control>(komponenta, "kpPlatno");
+            MethodInfo klavesa = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            klavesa.Invoke(platno, new object[] { new KeyEventArgs(Keys.Capital) });
+            Assert.Equal(TypRezmimuPrace.PraceSHranami, komponenta.RezimPrace);
+            klavesa.Invoke(platno, new object[] { new KeyEventArgs(Keys.Capital) });
+            Assert.Equal(TypRezmimuPrace.PraceSVrcholy, komponenta.RezimPrace);
+        }
+
+        [Fact]
         public void TlacitkaPridavajiUpravujiAOdstranujiVrcholyAHrany()
         {
             Klik("btnPridatVrchol", Vrchol("A", 0, 0));
