@@ -68,7 +68,10 @@ namespace ObycejnyGraf
             return hrana;
         }
 
-        private void Prekresli()
+        /// <summary>
+        /// Požádá vlastníka grafu o překreslení (i za prvky grafu).
+        /// </summary>
+        internal void Prekresli()
         {
             if (vlastnik != null)
                 vlastnik.Invalidate();

@@ -119,8 +119,7 @@ namespace ObycejnyGraf
         private void Prekresli()
         {
             if (IncidencniVrchol1.vlastnikVrcholu != null)
-                if (IncidencniVrchol1.vlastnikVrcholu.Vlastnik != null)
-                    IncidencniVrchol1.vlastnikVrcholu.Vlastnik.Invalidate();
+                IncidencniVrchol1.vlastnikVrcholu.Prekresli();
         }
     }
 }
