@@ -42,6 +42,20 @@ namespace Graf.Tests
         }
 
         [Fact]
+        public void FrontaAZasobnikVyjmenujiVsechnyPrvky()
+        {
+            AdsFronta<int> fronta = new AdsFronta<int>(1);
+            fronta.VlozPrvek(0);
+            fronta.VlozPrvek(2);
+            Assert.Equal(new[] { 1, 0, 2 }, fronta.Take(4));
+
+            AdsZasobnik<string> zasobnik = new AdsZasobnik<string>("a");
+            zasobnik.VlozPrvek(null);
+            zasobnik.VlozPrvek("b");
+            Assert.Equal(new[] { "b", null, "a" }, zasobnik.Take(4));
+        }
+
+        [Fact]
         public void PosunutyVrcholSHranamiZustaneVGrafuPodNovymKlicem()
         {
             GGraf graf = new GGraf(null);

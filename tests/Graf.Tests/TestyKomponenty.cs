@@ -53,8 +53,9 @@ namespace Graf.Tests
 
                 Vyvolej(platno, "OnKeyDown", new KeyEventArgs(Keys.Right));
                 Assert.Equal(-55, komponenta.SouradnySystem.RealMinX);
+                // The zoom keeps the centre of the view: -55..25 grows by a quarter to -65..35.
                 Vyvolej(platno, "OnKeyDown", new KeyEventArgs(Keys.Next));
-                Assert.Equal(-55 - 55 / 4.0, komponenta.SouradnySystem.RealMinX);
+                Assert.Equal(new[] { -65.0, 35.0 }, new[] { komponenta.SouradnySystem.RealMinX, komponenta.SouradnySystem.RealMaxX });
             }
         }
     }

@@ -40,9 +40,9 @@ namespace FENTEDOR.DatoveStruktury.LinearniMnoziny
 
 		public IEnumerator<T> GetEnumerator()
  		{
- 			T data;
- 			// Enumeration stops at the first null item.
- 			for( data = seznam.ZpristupniPrvni(); data != null; data = seznam.ZpristupniNaslednika() )
+ 			// The list's own enumerator walks every item, null or default ones included, and ends
+ 			// after the last.
+ 			foreach( T data in seznam )
  		    {
  		    	yield return data;
  		    }

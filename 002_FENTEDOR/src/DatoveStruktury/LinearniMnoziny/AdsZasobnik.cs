@@ -76,10 +76,9 @@ namespace FENTEDOR.DatoveStruktury.LinearniMnoziny
         /// <returns>Enumerátor.</returns>
         public IEnumerator<T> GetEnumerator()
         {
-            T dat = default(T);
-            // Iteration goes top to bottom through the list's own cursor, so it moves that shared
-            // position, and a null item ends the walk early.
-            for (dat = seznam.ZpristupniPrvni(); dat != null; dat = seznam.ZpristupniNaslednika()) yield return dat;
+            // Iteration goes top to bottom through the list's own enumerator, so every item is
+            // yielded, null or default ones included, and the walk ends after the bottom one.
+            foreach (T dat in seznam) yield return dat;
         }
 
         /// <summary>

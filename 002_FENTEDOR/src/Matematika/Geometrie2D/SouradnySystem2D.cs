@@ -218,12 +218,14 @@ namespace FENTEDOR.Matematika.Geometrie2D
         /// <param name="zlomekZmenyRozpeti">Zlomek změny</param>
         public void NavigaceZoom(double zlomekZmenyRozpeti)
         {
-            // Each bound is scaled by (1 + 1/zlomekZmenyRozpeti) about the real origin, not about
-            // the centre; e.g. with the value 10, the range 2..6 becomes 2.2..6.6.
-            RealMinX += RealMinX / zlomekZmenyRozpeti;
-            RealMaxX += RealMaxX / zlomekZmenyRozpeti;
-            RealMinY += RealMinY / zlomekZmenyRozpeti;
-            RealMaxY += RealMaxY / zlomekZmenyRozpeti;
+            // Each range grows by 1/zlomekZmenyRozpeti of its width, half on either side, so the
+            // centre stays; e.g. with the value 10, the range 2..6 becomes 1.8..6.2.
+            double zmenaX = (RealMaxX - RealMinX) / zlomekZmenyRozpeti / 2;
+            double zmenaY = (RealMaxY - RealMinY) / zlomekZmenyRozpeti / 2;
+            RealMinX -= zmenaX;
+            RealMaxX += zmenaX;
+            RealMinY -= zmenaY;
+            RealMaxY += zmenaY;
             ZjistiKoeficienty();
         }
         #endregion

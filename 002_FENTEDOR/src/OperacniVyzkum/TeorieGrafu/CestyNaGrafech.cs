@@ -28,6 +28,9 @@ namespace FENTEDOR.OperacniVyzkum.TeorieGrafu
             // The list holds every vertex whose label has improved, and it persists across
             // recursive calls as the open set.
             if(list==null)list = new List<TVrchol>();
+            // Only the first call can get the end vertex here: the start itself, so the path is
+            // trivial.
+            if (vrchol == koncovyVrchol) return;
 
             //Hrany incidentní s daným vrcholem
             foreach (THrana hrana in vrchol.SeznamSousedu)
@@ -273,7 +276,8 @@ namespace FENTEDOR.OperacniVyzkum.TeorieGrafu
                 if (fceOhodnoceni >= 0 && fceOhodnoceni <= 1)
                 {
                     // Probability 0 would give infinite weight, and 1 would give zero weight,
-                    // which the ordering does not allow; both are clamped to 0.001 and 0.999.
+                    // which the ordering does not allow; both are clamped to 0.001 and 0.999. A
+                    // value just below 1 whose weight rounds to zero gets the smallest weight.
                     if (fceOhodnoceni == 0)
                     {
                         hrana.Tag = new InformaceHranaNejkratsiCesta(Math.Round(-Math.Log(0.001, 10), 6));
@@ -286,7 +290,7 @@ namespace FENTEDOR.OperacniVyzkum.TeorieGrafu
                         }
                         else
                         {
-                            hrana.Tag = new InformaceHranaNejkratsiCesta(Math.Round(-Math.Log(fceOhodnoceni,10),6));
+                            hrana.Tag = new InformaceHranaNejkratsiCesta(Math.Max(Math.Round(-Math.Log(fceOhodnoceni,10),6), 0.000001));
                         }
                     }
                 }
