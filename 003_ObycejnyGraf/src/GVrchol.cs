@@ -293,9 +293,10 @@ namespace ObycejnyGraf
         {
             //Promenne
             int jednotky = 1;
+            int pocetMistY = 0;
             // Casting to int drops the fractional part toward zero, so every point inside the same
             // unit cell gets the same key, and -0.7 is treated as 0, i.e. non-negative. Example:
-            // X=12.7, Y=-5.3 gives numX=12, numY=-5 and the key 21235.
+            // X=12.7, Y=-5.3 gives numX=12, numY=-5 and the key 212351.
             int numX = (int)sX;
             int numY = (int)sY;
             double numKlic = System.Math.Abs(numY);
@@ -308,6 +309,7 @@ namespace ObycejnyGraf
                 // stays 1 for Y=0, so the sign digit then becomes the units digit.
                 jednotky *= 10;
                 pomZaokrY /= 10;
+                pocetMistY++;
             }
                 
             //Sestaveni klice
@@ -329,11 +331,13 @@ namespace ObycejnyGraf
                 pomZaokrX /= 10;
             }
 
-            // The leading digit encodes the sign of X: 1 when negative, 2 otherwise. The layout is
-            // therefore [X sign][|X|][Y sign][|Y|], and the example yields 2 12 3 5 = 21235. At
-            // the origin the key is 24. The factors are int, so coordinates with many digits make
-            // jednotky exceed the int range.
+            // The leading digit encodes the sign of X: 1 when negative, 2 otherwise. The last digit
+            // is the number of digits of |Y|, which tells where |X| ends, so no two positions
+            // share a key. The layout is therefore [X sign][|X|][Y sign][|Y|][digits of |Y|], and
+            // the example yields 2 12 3 5 1 = 212351. At the origin the key is 240. The factors
+            // are int, so coordinates with many digits make jednotky exceed the int range.
             numKlic = jednotky * (numX < 0 ? 1 : 2) + numKlic;
+            numKlic = numKlic * 10 + pocetMistY;
 
             return numKlic;
         }

@@ -141,7 +141,6 @@ namespace ObycejnyGraf
         [Description("Cesta ke konfiguračnímu souboru komponenty s koncovkou *.bin." +
             "V případě, že soubor neexistuje, použije se implicitní konfigurace komponenty.")]
         [Category("Konfigurace komponenty")]
-        [DefaultValue("nastaveni.bin")]
         [Browsable(true)]
         public string CestaKeKonfiguracnimuSouboru
         {
@@ -154,7 +153,9 @@ namespace ObycejnyGraf
                     cestaKeKonfiguracnimuSouboru = value;
                 else return;
                 // Loading happens on every accepted assignment, including the designer setting the
-                // value at startup, which is how a saved configuration reaches a new control.
+                // value at startup, which is how a saved configuration reaches a new control. The
+                // property has no default value, so the designer writes that assignment even for
+                // the path the field starts with.
                 if (AutomatickeUkladaniNacitaniKonfigurace)
                 {
                     try
@@ -435,12 +436,15 @@ namespace ObycejnyGraf
 
             // Position is the centre in real coordinates; half the size is subtracted so the
             // circle is centred on it, e.g. size 10 at pixel (100, 50) gives a box from (95, 45).
-            g.DrawEllipse(new Pen(v.BarvaOhraniceni, 1),
-                 ss.R2PX(v.Souradnice.X) - v.Velikost / 2, ss.R2PY(v.Souradnice.Y) - v.Velikost / 2,
-                 v.Velikost, v.Velikost);
-            g.FillEllipse(new SolidBrush(barvaVyplne),
-                 ss.R2PX(v.Souradnice.X) - v.Velikost / 2, ss.R2PY(v.Souradnice.Y) - v.Velikost / 2,
-                 v.Velikost, v.Velikost);
+            // The fill comes first, so the outline drawn over it stays visible.
+            using (SolidBrush vypln = new SolidBrush(barvaVyplne))
+                g.FillEllipse(vypln,
+                     ss.R2PX(v.Souradnice.X) - v.Velikost / 2, ss.R2PY(v.Souradnice.Y) - v.Velikost / 2,
+                     v.Velikost, v.Velikost);
+            using (Pen ohraniceni = new Pen(v.BarvaOhraniceni, 1))
+                g.DrawEllipse(ohraniceni,
+                     ss.R2PX(v.Souradnice.X) - v.Velikost / 2, ss.R2PY(v.Souradnice.Y) - v.Velikost / 2,
+                     v.Velikost, v.Velikost);
             // aktivni marks a highlight repaint drawn over the existing picture, and the label is
             // skipped so repeated repaints do not overdraw it.
             if (!aktivni)
@@ -448,8 +452,9 @@ namespace ObycejnyGraf
                 // The label sits below the circle: a quarter of the font size plus half the vertex
                 // size under the centre.
                 if (v.ZobrazitText)
-                    g.DrawString(v.Nazev, v.FontTextu, new SolidBrush(v.BarvaTextu), new Point(ss.R2PX(v.Souradnice.X),
-                        ss.R2PY(v.Souradnice.Y) + (int)v.FontTextu.Size / 4 + v.Velikost / 2));
+                    using (SolidBrush text = new SolidBrush(v.BarvaTextu))
+                        g.DrawString(v.Nazev, v.FontTextu, text, new Point(ss.R2PX(v.Souradnice.X),
+                            ss.R2PY(v.Souradnice.Y) + (int)v.FontTextu.Size / 4 + v.Velikost / 2));
             }
         }
 
@@ -463,8 +468,9 @@ namespace ObycejnyGraf
             // A local copy that shadows the BarvaHrany field, holding the active colour or the
             // edge's own colour.
             Color barvaHrany = (h.JeAktivni) ? BarvaAktivnihoPrvku : h.Barva;
-            g.DrawLine(new Pen(barvaHrany, h.Tloustka), ss.R2PX(h.IncidencniVrchol1.Souradnice.X), ss.R2PY(h.IncidencniVrchol1.Souradnice.Y),
-                ss.R2PX(h.IncidencniVrchol2.Souradnice.X), ss.R2PY(h.IncidencniVrchol2.Souradnice.Y));
+            using (Pen cara = new Pen(barvaHrany, h.Tloustka))
+                g.DrawLine(cara, ss.R2PX(h.IncidencniVrchol1.Souradnice.X), ss.R2PY(h.IncidencniVrchol1.Souradnice.Y),
+                    ss.R2PX(h.IncidencniVrchol2.Souradnice.X), ss.R2PY(h.IncidencniVrchol2.Souradnice.Y));
             // On a normal paint the weight is drawn at the midpoint of the line, moved 3 px right
             // and 2 px down so it does not lie on the line itself.
             if (!aktivni)
@@ -474,7 +480,8 @@ namespace ObycejnyGraf
                     Bod<double> stred = FunkceGeometricke.StredUsecky(new Bod<double>(ss.R2PX(h.IncidencniVrchol1.Souradnice.X),
                         ss.R2PY(h.IncidencniVrchol1.Souradnice.Y)), new Bod<double>(ss.R2PX(h.IncidencniVrchol2.Souradnice.X),
                         ss.R2PY(h.IncidencniVrchol2.Souradnice.Y)));
-                    g.DrawString(h.Ohodnoceni.ToString(), h.FontTextu, new SolidBrush(h.BarvaTextu), (int)stred.X + 3, (int)stred.Y + 2);
+                    using (SolidBrush text = new SolidBrush(h.BarvaTextu))
+                        g.DrawString(h.Ohodnoceni.ToString(), h.FontTextu, text, (int)stred.X + 3, (int)stred.Y + 2);
                 }
             }
             else
@@ -492,11 +499,13 @@ namespace ObycejnyGraf
         /// <param name="g">Platno pro kreslení</param>
         private void VykresliOsu(Graphics g)
         {
-            Pen os = new Pen(BarvaOsy, 1);
             // Vertical and horizontal lines through the real origin, drawn across the whole canvas
             // even when the origin is off screen.
-            g.DrawLine(os, ss.R2PX(0d), 0, ss.R2PX(0d), kpPlatno.Height);
-            g.DrawLine(os, 0, ss.R2PY(0d), kpPlatno.Width, ss.R2PY(0d));
+            using (Pen os = new Pen(BarvaOsy, 1))
+            {
+                g.DrawLine(os, ss.R2PX(0d), 0, ss.R2PX(0d), kpPlatno.Height);
+                g.DrawLine(os, 0, ss.R2PY(0d), kpPlatno.Width, ss.R2PY(0d));
+            }
         }
 
         /// <summary>
@@ -573,7 +582,8 @@ namespace ObycejnyGraf
         /// Metoda pro úpravu hran v dialogovém okně FrmHrana
         /// </summary>
         /// <param name="h">Hrana, jež má být upravena</param>
-        public void UpravHranu(GHrana h)
+        /// <returns>true, když uživatel úpravu potvrdil</returns>
+        public bool UpravHranu(GHrana h)
         {
             // Edits are expected to be applied to the passed object by the dialog; assigning the
             // parameter changes only the local reference.
@@ -582,23 +592,28 @@ namespace ObycejnyGraf
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     h = f.Hrana;
+                    return true;
                 }
             }
+            return false;
         }
 
         /// <summary>
         /// Metoda pro úpravu vrcholu v dialogovém okně FrmVrchol
         /// </summary>
         /// <param name="v">Vrchol, jež má být upraven</param>
-        public void UpravVrchol(GVrchol v)
+        /// <returns>true, když uživatel úpravu potvrdil</returns>
+        public bool UpravVrchol(GVrchol v)
         {
             using (FrmVrchol f = new FrmVrchol(v))
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     v = f.Vrchol;
+                    return true;
                 }
             }
+            return false;
         }
 
         /// <summary>
@@ -925,17 +940,22 @@ namespace ObycejnyGraf
                 && aktualniPrvek != null
                 && ModifierKeys != controlOdstranovaciRezim && !rezPridHra && GrafickaEditaceStruktury)
             {
+                // The event is raised only when the dialog was confirmed.
                 if (aktualniPrvek is GVrchol)
                 {
-                    UpravVrchol(aktualniPrvek as GVrchol);
-                    ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceVrcholu);
-                    OnZmenaStrukturyGrafu(this, memejl);
+                    if (UpravVrchol(aktualniPrvek as GVrchol))
+                    {
+                        ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceVrcholu);
+                        OnZmenaStrukturyGrafu(this, memejl);
+                    }
                 }
                 else
                 {
-                    UpravHranu(aktualniPrvek as GHrana);
-                    ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceHrany);
-                    OnZmenaStrukturyGrafu(this, memejl);
+                    if (UpravHranu(aktualniPrvek as GHrana))
+                    {
+                        ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceHrany);
+                        OnZmenaStrukturyGrafu(this, memejl);
+                    }
                 }
             }
             // Nastavení editace struktury grafu: lMOUSE+ALT
@@ -954,6 +974,8 @@ namespace ObycejnyGraf
                         if (memejl.Cancel == false)
                         {
                             GVrchol v = graf.OdstranVrchol((aktualniPrvek as GVrchol).Klic);
+                            // The removed vertex must not be redrawn as the previous highlight.
+                            preAktualniPrvek = null;
                             ZmenaStrukturyGrafuEventArgs memejl2 = new ZmenaStrukturyGrafuEventArgs(v, TypZmenyStrukturyGrafu.OdstraneniVrcholu);
                             OnZmenaStrukturyGrafu(this, memejl2);
                         }
@@ -966,6 +988,7 @@ namespace ObycejnyGraf
                     if (memejl.Cancel == false)
                     {
                         GHrana h = graf.OdstranHranu((aktualniPrvek as GHrana).Klic);
+                        preAktualniPrvek = null;
                         ZmenaStrukturyGrafuEventArgs memejl2 = new ZmenaStrukturyGrafuEventArgs(h, TypZmenyStrukturyGrafu.OdstraneniHrany);
                         OnZmenaStrukturyGrafu(this, memejl2);
                     }
@@ -1122,12 +1145,14 @@ namespace ObycejnyGraf
         /// </summary>
         private void pbInformace_Click(object sender, EventArgs e)
         {
-            Process p = new Process();
-            p.StartInfo.FileName = "iexplore.exe";
-            // The path is built from the current working directory, not the application folder, so
-            // it depends on where the process was started.
-            p.StartInfo.Arguments = Directory.GetCurrentDirectory() + @"/informace/informace.html";
-            p.Start();
+            using (Process p = new Process())
+            {
+                p.StartInfo.FileName = "iexplore.exe";
+                // The path is built from the current working directory, not the application
+                // folder, so it depends on where the process was started.
+                p.StartInfo.Arguments = Directory.GetCurrentDirectory() + @"/informace/informace.html";
+                p.Start();
+            }
         }
 
         /// <summary>

@@ -56,6 +56,19 @@ namespace Graf.Tests
         }
 
         [Fact]
+        public void VrcholySeStejnymiCislicemiVKliciSeNeprekryvaji()
+        {
+            // Written one after another, the digits of these pairs read the same.
+            GGraf graf = new GGraf(null);
+            GVrchol[] v = { new GVrchol(new SouradniceVrcholu(14, -3)), new GVrchol(new SouradniceVrcholu(1, 33)),
+                new GVrchol(new SouradniceVrcholu(14, 0)), new GVrchol(new SouradniceVrcholu(1, 4)) };
+            foreach (GVrchol x in v)
+                graf.VlozVrchol(x);
+            Assert.Equal(4, graf.PocetVrcholu);
+            Assert.Equal(v, v.Select(x => graf.NajdiVrchol(x.Klic)));
+        }
+
+        [Fact]
         public void PosunutyVrcholSHranamiZustaneVGrafuPodNovymKlicem()
         {
             GGraf graf = new GGraf(null);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -94,6 +95,9 @@ namespace Graf.Tests
             using (ObycejnyGraf.ObycejnyGraf dalsi = new ObycejnyGraf.ObycejnyGraf())
             using (Klikac k = new Klikac())
             {
+                // The designer writes the path even when it is the one the control starts with, so
+                // the setter that loads the file always runs.
+                Assert.True(TypeDescriptor.GetProperties(dalsi)["CestaKeKonfiguracnimuSouboru"].ShouldSerializeValue(dalsi));
                 dalsi.CestaKeKonfiguracnimuSouboru = soubor;
                 Assert.Empty(k.Zpravy);
                 Assert.Equal(Color.Yellow, dalsi.BackColor);
