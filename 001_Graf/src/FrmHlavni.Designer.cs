@@ -523,6 +523,10 @@ namespace Graf
         /// Vrchol v2;
         /// </summary>
         GVrchol v2;
+        /// <summary>
+        /// Původní barvy prvků naposledy obarvené cesty
+        /// </summary>
+        System.Collections.Generic.Dictionary<IPrvekGrafu, Color> barvyCesty = new System.Collections.Generic.Dictionary<IPrvekGrafu, Color>();
 
         #region upravy listboxu
         /// <summary>
@@ -849,6 +853,11 @@ namespace Graf
                 {
                     v1 = DvaVrcholy.PrvniIncidencniVrchol;
                     v2 = DvaVrcholy.DruhyIncidencniVrchol;
+                    // The previous path gets its own colours back before a new one is coloured.
+                    foreach (var barva in barvyCesty)
+                        if (barva.Key is GVrchol) (barva.Key as GVrchol).BarvaVyplne = barva.Value;
+                        else (barva.Key as GHrana).Barva = barva.Value;
+                    barvyCesty.Clear();
                     try
                     {
                             string cesta="";
@@ -875,10 +884,12 @@ namespace Graf
                                 smer += p.ToString();
                                 if (p is GVrchol)
                                 {
+                                    barvyCesty[p] = (p as GVrchol).BarvaVyplne;
                                     (p as GVrchol).BarvaVyplne = Color.Red;
                                 }
                                 else
                                 {
+                                    barvyCesty[p] = (p as GHrana).Barva;
                                     (p as GHrana).Barva = Color.Red;
                                 }
                             }
