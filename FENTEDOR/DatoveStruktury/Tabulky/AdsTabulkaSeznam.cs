@@ -112,7 +112,7 @@ namespace FENTEDOR.DatoveStruktury.Tabulky
             // Keys stay in ascending order from prvni; the walk below relies on it to stop at the
             // first key that is not smaller than the new one.
             PrvekTabulky vkladany = new PrvekTabulky(data, klic);
-            PrvekTabulky aktualniPrvek = null, aktualniPrvekNaslednik = null;
+            PrvekTabulky aktualniPrvek = null, aktualniPrvekPredchudce = null;
             if (JePrazdna)
             {
                 prvni = vkladany;
@@ -120,17 +120,17 @@ namespace FENTEDOR.DatoveStruktury.Tabulky
                 return;
             }
             aktualniPrvek = prvni;
-            // Advance while the new key is greater; aktualniPrvekNaslednik trails one node behind
-            // and ends up as the predecessor, despite its name.
+            // Advance while the new key is greater; aktualniPrvekPredchudce trails one node behind
+            // and ends up as the predecessor.
             while (vkladany.Klic.CompareTo(aktualniPrvek.Klic) > 0)
             {
-                aktualniPrvekNaslednik = aktualniPrvek;
+                aktualniPrvekPredchudce = aktualniPrvek;
                 aktualniPrvek = aktualniPrvek.Naslednik;
                 // Ran off the end: the new key is the largest, so it is appended after the last
                 // node.
                 if (aktualniPrvek == null)
                 {
-                    aktualniPrvekNaslednik.Naslednik = vkladany;
+                    aktualniPrvekPredchudce.Naslednik = vkladany;
                     mohutnost++;
                     return;
                 }
@@ -140,8 +140,8 @@ namespace FENTEDOR.DatoveStruktury.Tabulky
             if (vkladany.Klic.CompareTo(aktualniPrvek.Klic) == 0) throw new ArgumentException("Prvek s daným klíčem v tabulce již existuje.", "klic");
             // A null predecessor means the new key is smaller than the head, so it becomes the new
             // prvni.
-            if (aktualniPrvekNaslednik != null)
-                aktualniPrvekNaslednik.Naslednik = vkladany;
+            if (aktualniPrvekPredchudce != null)
+                aktualniPrvekPredchudce.Naslednik = vkladany;
             else prvni = vkladany;
             // Linking after the predecessor assignment keeps the order intact; e.g. keys 1,5 with
             // insert 3 gives 1→3→5.
