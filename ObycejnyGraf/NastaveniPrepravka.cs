@@ -189,7 +189,7 @@ namespace ObycejnyGraf
         /// <summary>
         /// Konstruktor.
         /// </summary>
-        public NastaveniPrepravka(Color barvaPozadi, Color barvaOsy, Color vnejsiBarvaVrcholu, Color vnitrniBarvaVrcholu, Color barvaHrany,Color barvaTextuVrcholu, Color barvaTextuHrany, Color barvaAktualnihoPrvku, int velikostVrcholu, Font fontVrcholu, bool zobrazitTextVrcholu, int tloustkaHrany, double ohodnoceniHrany, Font fontHrany, bool zobrazitTextHrany)
+        public NastaveniPrepravka(Color barvaPozadi, Color barvaOsy, Color vnejsiBarvaVrcholu, Color vnitrniBarvaVrcholu, Color barvaHrany,Color barvaTextuVrcholu, Color barvaTextuHrany, Color barvaAktivnihoPrvku, int velikostVrcholu, Font fontVrcholu, bool zobrazitTextVrcholu, int tloustkaHrany, double ohodnoceniHrany, Font fontHrany, bool zobrazitTextHrany)
         {
             // The assignment order differs from the parameter order, but each field is mapped by
             // name. Callers must keep to the parameter list, which has four vertex colours
@@ -198,9 +198,7 @@ namespace ObycejnyGraf
             this.barvaOsy = barvaOsy;
             this.vnejsiBarvaVrcholu = vnejsiBarvaVrcholu;
             this.vnitrniBarvaVrcholu = vnitrniBarvaVrcholu;
-            // The parameter barvaAktualnihoPrvku feeds BarvaAktivnihoPrvku. The two names differ,
-            // but they refer to the same setting.
-            this.barvaAktivnihoPrvku = barvaAktualnihoPrvku;
+            this.barvaAktivnihoPrvku = barvaAktivnihoPrvku;
             this.barvaHrany = barvaHrany;
             this.barvaTextuVrcholu = barvaTextuVrcholu;
             this.barvaTextuHrany = barvaTextuHrany;

@@ -844,8 +844,8 @@ namespace ObycejnyGraf
                 try
                 {
                     graf.VlozVrchol(v);
-                    ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(v, TypZmenyStrukturyGrafu.VlozeniVrcholu);
-                    OnZmenaStrukturyGrafu(this, memejl);
+                    ZmenaStrukturyGrafuEventArgs argumentyZmeny = new ZmenaStrukturyGrafuEventArgs(v, TypZmenyStrukturyGrafu.VlozeniVrcholu);
+                    OnZmenaStrukturyGrafu(this, argumentyZmeny);
                 }
                 catch (Exception exc)
                 {
@@ -904,8 +904,8 @@ namespace ObycejnyGraf
                                 iv2 = null;
                                 // The event carries the edge looked up again by key in the graph,
                                 // rather than the local object.
-                                ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(graf.NajdiHranu(h.Klic), TypZmenyStrukturyGrafu.VlozeniHrany);
-                                OnZmenaStrukturyGrafu(this, memejl);
+                                ZmenaStrukturyGrafuEventArgs argumentyZmeny = new ZmenaStrukturyGrafuEventArgs(graf.NajdiHranu(h.Klic), TypZmenyStrukturyGrafu.VlozeniHrany);
+                                OnZmenaStrukturyGrafu(this, argumentyZmeny);
                             }
                             catch (Exception exc)
                             {
@@ -945,16 +945,16 @@ namespace ObycejnyGraf
                 {
                     if (UpravVrchol(aktualniPrvek as GVrchol))
                     {
-                        ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceVrcholu);
-                        OnZmenaStrukturyGrafu(this, memejl);
+                        ZmenaStrukturyGrafuEventArgs argumentyZmeny = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceVrcholu);
+                        OnZmenaStrukturyGrafu(this, argumentyZmeny);
                     }
                 }
                 else
                 {
                     if (UpravHranu(aktualniPrvek as GHrana))
                     {
-                        ZmenaStrukturyGrafuEventArgs memejl = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceHrany);
-                        OnZmenaStrukturyGrafu(this, memejl);
+                        ZmenaStrukturyGrafuEventArgs argumentyZmeny = new ZmenaStrukturyGrafuEventArgs(aktualniPrvek, TypZmenyStrukturyGrafu.EditaceHrany);
+                        OnZmenaStrukturyGrafu(this, argumentyZmeny);
                     }
                 }
             }
@@ -969,28 +969,28 @@ namespace ObycejnyGraf
                     // and its edges must be removed first in edge mode.
                     if ((aktualniPrvek as GVrchol).Stupen == 0)
                     {
-                        ZmenaStrukturyGrafuCancelEventArgs memejl = new ZmenaStrukturyGrafuCancelEventArgs(aktualniPrvek);
-                        OnOdstraneniPrvku(this, memejl);
-                        if (memejl.Cancel == false)
+                        ZmenaStrukturyGrafuCancelEventArgs argumentyOdstraneni = new ZmenaStrukturyGrafuCancelEventArgs(aktualniPrvek);
+                        OnOdstraneniPrvku(this, argumentyOdstraneni);
+                        if (argumentyOdstraneni.Cancel == false)
                         {
                             GVrchol v = graf.OdstranVrchol((aktualniPrvek as GVrchol).Klic);
                             // The removed vertex must not be redrawn as the previous highlight.
                             preAktualniPrvek = null;
-                            ZmenaStrukturyGrafuEventArgs memejl2 = new ZmenaStrukturyGrafuEventArgs(v, TypZmenyStrukturyGrafu.OdstraneniVrcholu);
-                            OnZmenaStrukturyGrafu(this, memejl2);
+                            ZmenaStrukturyGrafuEventArgs argumentyZmeny = new ZmenaStrukturyGrafuEventArgs(v, TypZmenyStrukturyGrafu.OdstraneniVrcholu);
+                            OnZmenaStrukturyGrafu(this, argumentyZmeny);
                         }
                     }
                 }
                 else
                 {
-                    ZmenaStrukturyGrafuCancelEventArgs memejl = new ZmenaStrukturyGrafuCancelEventArgs(aktualniPrvek);
-                    OnOdstraneniPrvku(this, memejl);
-                    if (memejl.Cancel == false)
+                    ZmenaStrukturyGrafuCancelEventArgs argumentyOdstraneni = new ZmenaStrukturyGrafuCancelEventArgs(aktualniPrvek);
+                    OnOdstraneniPrvku(this, argumentyOdstraneni);
+                    if (argumentyOdstraneni.Cancel == false)
                     {
                         GHrana h = graf.OdstranHranu((aktualniPrvek as GHrana).Klic);
                         preAktualniPrvek = null;
-                        ZmenaStrukturyGrafuEventArgs memejl2 = new ZmenaStrukturyGrafuEventArgs(h, TypZmenyStrukturyGrafu.OdstraneniHrany);
-                        OnZmenaStrukturyGrafu(this, memejl2);
+                        ZmenaStrukturyGrafuEventArgs argumentyZmeny = new ZmenaStrukturyGrafuEventArgs(h, TypZmenyStrukturyGrafu.OdstraneniHrany);
+                        OnZmenaStrukturyGrafu(this, argumentyZmeny);
                     }
                 }
             }
