@@ -836,7 +836,7 @@ namespace Graf
                 return;
             }
         }
-        #region panelBarev
+        #region vypocet cest
         /// <summary>
         /// Vypocet nejkratších a nejspolehlivějších cest po grafu
         /// </summary>

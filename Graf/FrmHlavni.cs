@@ -12,7 +12,7 @@ namespace Graf
     {
         /// <summary>
         /// Konstruktor Formuláře pro třídu FrmHlavni
-        /// tj. for hlavnĺ forum
+        /// tj. pro hlavní formulář
         /// </summary>
         public FrmHlavni()
         {
