@@ -252,7 +252,7 @@ namespace FENTEDOR.OperacniVyzkum.TeorieGrafu
             TVrchol ciloviVrchol = seznam.ZpristupniPosledni() as TVrchol;
             // The end vertex's Tag is replaced by its plain double distance, so it no longer holds
             // an InformaceVrcholNejkratsiCesta.
-            ciloviVrchol.Tag = ((seznam.ZpristupniPosledni() as TVrchol).Tag as InformaceVrcholNejkratsiCesta).Ohodnceni;
+            ciloviVrchol.Tag = (ciloviVrchol.Tag as InformaceVrcholNejkratsiCesta).Ohodnceni;
             
             return seznam;
         }

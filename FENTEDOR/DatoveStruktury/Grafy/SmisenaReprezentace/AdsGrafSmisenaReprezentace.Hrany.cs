@@ -39,15 +39,15 @@ namespace FENTEDOR.DatoveStruktury.Grafy.SmisenaReprezentace
         public virtual void VlozHranu(TKlicVrcholu iv1, TKlicVrcholu iv2, THrana hrana, TKlicHrany klic)
         {
             Vrchol<TKlicVrcholu, TKlicHrany, TOhodnoceniHrany> blokIV1 =
-                (Vrchol<TKlicVrcholu, TKlicHrany, TOhodnoceniHrany>)primarniDatovaStruktura.NajdiData(iv1);
+                primarniDatovaStruktura.NajdiData(iv1);
             Vrchol<TKlicVrcholu, TKlicHrany, TOhodnoceniHrany> blokIV2 =
-                (Vrchol<TKlicVrcholu, TKlicHrany, TOhodnoceniHrany>)primarniDatovaStruktura.NajdiData(iv2);
+                primarniDatovaStruktura.NajdiData(iv2);
             if (((blokIV1 != null) && (blokIV2 != null)))
             {
                 // The table insert comes first, so if it throws, no vertex chain has been touched.
                 sekundarniDatovaStruktura.VlozPrvek(hrana, klic);
-                hrana.IncidencniVrchol1.VlozSouseda((Hrana<TKlicHrany, TKlicVrcholu, TOhodnoceniHrany>)hrana);
-                hrana.IncidencniVrchol2.VlozSouseda((Hrana<TKlicHrany, TKlicVrcholu, TOhodnoceniHrany>)hrana);
+                hrana.IncidencniVrchol1.VlozSouseda(hrana);
+                hrana.IncidencniVrchol2.VlozSouseda(hrana);
             }
             else
             {
@@ -67,8 +67,8 @@ namespace FENTEDOR.DatoveStruktury.Grafy.SmisenaReprezentace
             THrana hrana = sekundarniDatovaStruktura.OdeberPrvek(klic);
             if (hrana != null)
             {
-                hrana.IncidencniVrchol1.OdeberSouseda((Hrana<TKlicHrany, TKlicVrcholu, TOhodnoceniHrany>)hrana);
-                hrana.IncidencniVrchol2.OdeberSouseda((Hrana<TKlicHrany, TKlicVrcholu, TOhodnoceniHrany>)hrana);
+                hrana.IncidencniVrchol1.OdeberSouseda(hrana);
+                hrana.IncidencniVrchol2.OdeberSouseda(hrana);
             }
 
             return hrana;
