@@ -862,14 +862,14 @@ namespace Graf
                     {
                             string cesta="";
                            AdsObousmernySeznam<IPrvekGrafu> seznam = null;
-                            if (sender as ToolStripMenuItem == tsmiNejkratsiCesta)
+                            if (sender == tsmiNejkratsiCesta)
                             {
                                 cesta = "Délka cesty: ";
                                 MessageBox.Show("Dojde k pokusu o vypočítání nejkratší cesty. Graf musí být obyčejný,souvislý na hledané cestě a ohodnocení hran musí být z intervalu (0 ; nekonečno) kromě.", "Informace", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 seznam = CestyNaGrafech<GVrchol, GHrana, double, double, double>.NejkratsiCesta(Komponenta.Graf, v1, v2, x => x);
                                 
                             }
-                            else if (sender as ToolStripMenuItem == tsmiNejspolehlivejsiCesta)
+                            else if (sender == tsmiNejspolehlivejsiCesta)
                             {
                                 cesta = "Spolehlivost cesty: ";
                                 MessageBox.Show("Dojde k pokusu o vypočítání nejspolehlivější cesty. Graf musí být obyčejný,souvislý na hledané cestě a ohodnocení hran musí být z intervalu <0 ; 1> včetně.", "Informace", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -877,7 +877,7 @@ namespace Graf
                                 
                             }
                             string smer = "Směr cesty: ";
-                            string vyvod = cesta + ((seznam.ZpristupniPosledni() as GVrchol).Tag).ToString();
+                            string vyvod = cesta + seznam.ZpristupniPosledni().Tag.ToString();
 
                             foreach (IPrvekGrafu p in seznam)
                             {

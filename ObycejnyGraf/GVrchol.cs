@@ -76,10 +76,6 @@ namespace ObycejnyGraf
                 // not by reference.
                 if (souradnice.X != value.X || souradnice.Y != value.Y)
                 {
-                    //Pomucky
-                    GVrchol pomVrchol = this;
-
-
                     // The owner finds vertices by key, and the key is derived from the position.
                     // The vertex must therefore be removed under its old key before souradnice
                     // changes, and inserted again under the new key afterwards. Reversing this
@@ -98,7 +94,7 @@ namespace ObycejnyGraf
 
 
                         //Zase se prida s aktualizovaninym klicem
-                        vlastnikVrcholu.VlozVrchol(pomVrchol);
+                        vlastnikVrcholu.VlozVrchol(this);
                     }
                     else
                     {
@@ -108,9 +104,6 @@ namespace ObycejnyGraf
 
                         //Aktualizace klice
                         klic = this.GetKlic(Souradnice.X, Souradnice.Y);
-
-
-                        souradnice = value;
                     }
 
 
